@@ -1,9 +1,6 @@
 using System;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
-using Android.OS;
-using Java.Interop;
 namespace Com.Belrivio.Barcodescanner.Camera {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.belrivio.barcodescanner.camera']/class[@name='CameraSettings']"
 	[global::Android.Runtime.Register ("com/belrivio/barcodescanner/camera/CameraSettings", DoNotGenerateAcw=true)]
