@@ -23,7 +23,7 @@ namespace Android.Runtime {
 			var values = new JValue [args.Length];
 			var handles = new List<IntPtr> ();
 			for (int i = 0; i < args.Length; i++) {
-				if (args [i] is int n) {
+				if (args [i] is int n && i == 0 && signature.StartsWith ("(I")) { // an index; an int value goes boxed
 					values [i] = new JValue (n);
 				} else {
 					var h = ToLocalJniHandle (args [i]);
