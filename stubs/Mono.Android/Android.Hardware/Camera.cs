@@ -71,6 +71,28 @@ namespace Android.Hardware {
 			JNIEnv.CallStaticVoidMethod (class_ref, id_resetDevice);
 		}
 
+		static IntPtr id_getPreviewDisplay, id_getPreviewTexture;
+
+		/// <summary>Stand-in only: the holder last given to the camera as its preview display, or null.</summary>
+		public global::Android.Views.ISurfaceHolder? PreviewDisplay {
+			[Register ("getPreviewDisplay", "()Landroid/view/SurfaceHolder;", "")]
+			get {
+				if (id_getPreviewDisplay == IntPtr.Zero)
+					id_getPreviewDisplay = JNIEnv.GetMethodID (class_ref, "getPreviewDisplay", "()Landroid/view/SurfaceHolder;");
+				return global::Java.Lang.Object.GetObject<global::Android.Views.ISurfaceHolder> (JNIEnv.CallObjectMethod (Handle, id_getPreviewDisplay), JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		/// <summary>Stand-in only: the texture last given to the camera as its preview texture, or null.</summary>
+		public global::Android.Graphics.SurfaceTexture? PreviewTexture {
+			[Register ("getPreviewTexture", "()Landroid/graphics/SurfaceTexture;", "")]
+			get {
+				if (id_getPreviewTexture == IntPtr.Zero)
+					id_getPreviewTexture = JNIEnv.GetMethodID (class_ref, "getPreviewTexture", "()Landroid/graphics/SurfaceTexture;");
+				return global::Java.Lang.Object.GetObject<global::Android.Graphics.SurfaceTexture> (JNIEnv.CallObjectMethod (Handle, id_getPreviewTexture), JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
 		[Register ("android/hardware/Camera$Parameters", DoNotGenerateAcw=true)]
 		public class Parameters : global::Java.Lang.Object {
 			internal static new IntPtr java_class_handle;
