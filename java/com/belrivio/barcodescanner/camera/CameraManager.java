@@ -2,7 +2,6 @@ package com.belrivio.barcodescanner.camera;
 
 import android.content.Context;
 import android.hardware.Camera;
-import android.view.Surface;
 import android.view.SurfaceHolder;
 
 import com.belrivio.barcodescanner.Size;
@@ -172,19 +171,12 @@ public final class CameraManager {
         return rotationDegrees;
     }
 
+    /** The display rotation as DisplayConfiguration gives it: in degrees, clockwise (0, 90, 180 or 270). */
     private static int displayRotationDegrees(int rotation) {
-        switch (rotation) {
-            case Surface.ROTATION_0:
-                return 0;
-            case Surface.ROTATION_90:
-                return 90;
-            case Surface.ROTATION_180:
-                return 180;
-            case Surface.ROTATION_270:
-                return 270;
-            default:
-                throw new IllegalArgumentException("Unknown display rotation: " + rotation);
+        if (rotation != 0 && rotation != 90 && rotation != 180 && rotation != 270) {
+            throw new IllegalArgumentException("Unknown display rotation: " + rotation + " degrees");
         }
+        return rotation;
     }
 
     /** Shows the preview in the holder's surface. */
