@@ -33,10 +33,6 @@ public class CenterCropStrategy extends PreviewScalingStrategy {
 
     @Override
     public Rect scalePreview(Size previewSize, Size viewfinderSize) {
-        Size covering = previewSize.scaleCrop(viewfinderSize);
-        // Zero or negative: the overflow is split between the two sides.
-        int left = (viewfinderSize.width - covering.width) / 2;
-        int top = (viewfinderSize.height - covering.height) / 2;
-        return new Rect(left, top, left + covering.width, top + covering.height);
+        return centred(previewSize.scaleCrop(viewfinderSize), viewfinderSize);
     }
 }

@@ -33,9 +33,6 @@ public class FitCenterStrategy extends PreviewScalingStrategy {
 
     @Override
     public Rect scalePreview(Size previewSize, Size viewfinderSize) {
-        Size fitted = previewSize.scaleFit(viewfinderSize);
-        int left = (viewfinderSize.width - fitted.width) / 2;
-        int top = (viewfinderSize.height - fitted.height) / 2;
-        return new Rect(left, top, left + fitted.width, top + fitted.height);
+        return centred(previewSize.scaleFit(viewfinderSize), viewfinderSize);
     }
 }

@@ -62,9 +62,6 @@ public class LegacyPreviewScalingStrategy extends PreviewScalingStrategy {
 
     @Override
     public Rect scalePreview(Size previewSize, Size viewfinderSize) {
-        Size scaled = scale(previewSize, viewfinderSize);
-        int left = (viewfinderSize.width - scaled.width) / 2;
-        int top = (viewfinderSize.height - scaled.height) / 2;
-        return new Rect(left, top, left + scaled.width, top + scaled.height);
+        return centred(scale(previewSize, viewfinderSize), viewfinderSize);
     }
 }

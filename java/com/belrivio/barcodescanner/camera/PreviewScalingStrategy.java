@@ -88,6 +88,13 @@ public abstract class PreviewScalingStrategy {
      */
     public abstract Rect scalePreview(Size previewSize, Size viewfinderSize);
 
+    /** The scaled preview centred on the viewfinder; an overflow is split between the two sides. */
+    static Rect centred(Size scaled, Size viewfinderSize) {
+        int left = (viewfinderSize.width - scaled.width) / 2;
+        int top = (viewfinderSize.height - scaled.height) / 2;
+        return new Rect(left, top, left + scaled.width, top + scaled.height);
+    }
+
     /** True for a size with a positive width and height. */
     static boolean hasArea(Size size) {
         return size != null && size.width > 0 && size.height > 0;
