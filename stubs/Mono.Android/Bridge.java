@@ -206,12 +206,11 @@ public final class Bridge implements Runnable {
 				readElements(array);
 				result = null;
 				break; }
-			case NEW_PROXY: { long peer = in.readLong();
-				int n = in.readInt();
+			case NEW_PROXY: { int n = in.readInt();
 				Class<?>[] types = new Class<?>[n];
 				for (int i = 0; i < n; i++)
 					types[i] = findClass(readString());
-				result = java.lang.reflect.Proxy.newProxyInstance(Bridge.class.getClassLoader(), types, new Peer(peer));
+				result = java.lang.reflect.Proxy.newProxyInstance(Bridge.class.getClassLoader(), types, new Peer());
 				kind = 'L';
 				break; }
 			case BOX: { char k = (char) in.readByte();
@@ -397,18 +396,12 @@ public final class Bridge implements Runnable {
 
 	/** The Java side of a managed object: its calls go back to .NET on the calling thread. */
 	static final class Peer implements InvocationHandler {
-		final long peer;
-
-		Peer(long peer) {
-			this.peer = peer;
-		}
-
 		public Object invoke(Object proxy, Method method, Object[] args) throws Throwable {
 			if (method.getDeclaringClass() == Object.class) {
 				switch (method.getName()) {
 				case "hashCode": return System.identityHashCode(proxy);
 				case "equals": return proxy == args[0];
-				default: return method.getDeclaringClass().getName() + "@" + peer;
+				default: return proxy.getClass().getName() + "@" + Integer.toHexString(System.identityHashCode(proxy));
 				}
 			}
 			Bridge bridge = current.get();

@@ -207,12 +207,7 @@ namespace Android.Runtime {
 
 		public static IntPtr ToLocalJniHandle (ICollection<T>? items)
 		{
-			if (items == null)
-				return IntPtr.Zero;
-			if (items is IJavaObject peer)
-				return JNIEnv.ToLocalJniHandle (peer);
-			using var copy = new JavaList<T> (items);
-			return JNIEnv.ToLocalJniHandle (copy);
+			return items is IJavaObject peer ? JNIEnv.ToLocalJniHandle (peer) : JavaList<T>.ToLocalJniHandle (items?.ToList ());
 		}
 
 		public bool IsReadOnly => false;

@@ -230,10 +230,10 @@ namespace Android.Runtime {
 				.Where (n => n != null).ToList ();
 			if (names.Count == 0)
 				return IntPtr.Zero;
-			var rt = Current.Op (ProxyOf).Long (0).Int (names.Count);
+			var rt = Current.Op (ProxyOf).Int (names.Count);
 			foreach (var n in names)
 				rt.String (n);
-			return rt.Send ().ReadValue ().raw is long h ? (IntPtr) h : IntPtr.Zero;
+			return (IntPtr) rt.Send ().ReadValue ().raw;
 		}
 
 		/// <summary>Serves a call that Java made on a managed object's proxy.</summary>
