@@ -18,15 +18,10 @@ public class SizeTests {
 		Assert.Equal (0, size.CompareTo (size.Rotate ()));
 		Assert.Equal (new Size (1920, 1080), size);
 		Assert.Equal ("1920x1080", size.ToString ());
-	}
 
-	[Fact]
-	public void FieldsAreTheJavaObjectsOwn ()
-	{
-		var size = new Size (4, 3);
-		size.Width = 8;
-		Assert.Equal ((8, 3), Dims (size));
-		Assert.Equal ((3, 8), Dims (size.Rotate ()));
+		// The fields are the Java object's own: Java sees what C# writes.
+		box.Width = 1600;
+		Assert.Equal ((600, 1600), Dims (box.Rotate ()));
 	}
 
 	static (int, int) Dims (Size s) => (s.Width, s.Height);
