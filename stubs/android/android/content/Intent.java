@@ -103,14 +103,6 @@ public class Intent {
         return get(name, Boolean.class, defaultValue);
     }
 
-    public double getDoubleExtra(String name, double defaultValue) {
-        return get(name, Double.class, defaultValue);
-    }
-
-    public float getFloatExtra(String name, float defaultValue) {
-        return get(name, Float.class, defaultValue);
-    }
-
     public byte[] getByteArrayExtra(String name) {
         return get(name, byte[].class, null);
     }

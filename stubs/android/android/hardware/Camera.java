@@ -5,7 +5,7 @@
 // preview target, release) is recorded on it and can be read back. It chooses nothing for the caller.
 //
 // Members that Android does not have (stand-in only): Camera.resetDevice(), the readers isPreviewing(),
-// getDisplayOrientation(), getPreviewDisplay(), getPreviewTexture(), isReleased(), and the public
+// getDisplayOrientation(), getPreviewDisplay(), getPreviewTexture(), and the public
 // no-arg constructor of Camera.Parameters.
 package android.hardware;
 
@@ -211,11 +211,6 @@ public class Camera {
         return previewTexture;
     }
 
-    /** Stand-in only: whether release() was called. */
-    public synchronized boolean isReleased() {
-        return released;
-    }
-
     public static class CameraInfo {
         public static final int CAMERA_FACING_BACK = 0;
         public static final int CAMERA_FACING_FRONT = 1;
@@ -302,20 +297,15 @@ public class Camera {
         public static final String FOCUS_MODE_AUTO = "auto";
         public static final String FOCUS_MODE_INFINITY = "infinity";
         public static final String FOCUS_MODE_MACRO = "macro";
-        public static final String FOCUS_MODE_FIXED = "fixed";
-        public static final String FOCUS_MODE_EDOF = "edof";
         public static final String FOCUS_MODE_CONTINUOUS_VIDEO = "continuous-video";
         public static final String FOCUS_MODE_CONTINUOUS_PICTURE = "continuous-picture";
 
         public static final String FLASH_MODE_OFF = "off";
-        public static final String FLASH_MODE_AUTO = "auto";
         public static final String FLASH_MODE_ON = "on";
         public static final String FLASH_MODE_TORCH = "torch";
 
-        public static final String SCENE_MODE_AUTO = "auto";
         public static final String SCENE_MODE_BARCODE = "barcode";
 
-        public static final String EFFECT_NONE = "none";
         public static final String EFFECT_NEGATIVE = "negative";
 
         public static final int PREVIEW_FPS_MIN_INDEX = 0;
