@@ -2,32 +2,38 @@
 // JVM in a child process and sends it every JNI call; this class carries them out by reflection.
 // Each .NET thread has a connection (and so a Java thread) of its own; the first one is the main
 // thread. Handles name objects in a table; 0 is null. Calls on a proxy of a managed object go back
-// to .NET on the calling thread's connection and are answered before the call returns.
+// to .NET on the calling thread's connection and are answered before the call returns, as are
+// calls on the overrides of a Java subclass that is made here, in this package, for a managed
+// subclass of a bound class.
 package mono.android;
 
 import java.io.*;
+import java.lang.invoke.MethodHandles;
+import java.lang.invoke.MethodType;
 import java.lang.reflect.*;
 import java.net.*;
 import java.util.*;
 import java.util.concurrent.ConcurrentHashMap;
 import java.util.concurrent.atomic.AtomicLong;
+import javax.tools.*;
 
 public final class Bridge implements Runnable {
 	// Requests from .NET.
 	static final int FIND_CLASS = 1, GET_METHOD = 2, GET_FIELD = 3, CALL = 4, GET_VALUE = 5, SET_VALUE = 6,
 		NEW_STRING = 7, GET_STRING = 8, DELETE_REF = 9, NEW_REF = 10, IS_INSTANCE = 11, OBJECT_CLASS = 12,
 		OBJECT_INFO = 13, NEW_ARRAY = 14, GET_ARRAY = 15, SET_ARRAY = 16, NEW_PROXY = 17, BOX = 18, UNBOX = 19,
-		CALLBACK_RETURN = 20, CALLBACK_THROW = 21;
+		CALLBACK_RETURN = 20, CALLBACK_THROW = 21, SUBCLASS = 22;
 	// Answers to .NET.
 	static final int OK = 0, THROWN = 1, CALLBACK = 2;
 	// Kinds of CALL.
-	static final int VIRTUAL = 0, STATIC = 1, NEW = 2;
+	static final int VIRTUAL = 0, STATIC = 1, NEW = 2, NONVIRTUAL = 3;
 
 	static final Map<Long, Object> refs = new ConcurrentHashMap<>();
 	static final Map<Long, Member> members = new ConcurrentHashMap<>();
 	static final AtomicLong nextId = new AtomicLong(1);
 	static final IdentityHashMap<Object, Long> identities = new IdentityHashMap<>();
 	static final ThreadLocal<Bridge> current = new ThreadLocal<>();
+	static final Set<Class<?>> subclasses = ConcurrentHashMap.newKeySet();
 
 	final DataInputStream in;
 	final DataOutputStream out;
@@ -143,6 +149,13 @@ public final class Bridge implements Runnable {
 					if (how == NEW) {
 						result = ((Constructor<?>) m).newInstance(args);
 						kind = 'L';
+					} else if (how == NONVIRTUAL && subclasses.contains(target.getClass())) {
+						Method method = (Method) m;
+						result = MethodHandles.privateLookupIn(target.getClass(), MethodHandles.lookup())
+							.findSpecial(method.getDeclaringClass(), method.getName(),
+								MethodType.methodType(method.getReturnType(), method.getParameterTypes()), target.getClass())
+							.bindTo(target).invokeWithArguments(args);
+						kind = descriptor(method.getReturnType()).charAt(0);
 					} else {
 						Method method = (Method) m;
 						result = method.invoke(how == STATIC ? null : target, args);
@@ -211,6 +224,14 @@ public final class Bridge implements Runnable {
 				for (int i = 0; i < n; i++)
 					types[i] = findClass(readString());
 				result = java.lang.reflect.Proxy.newProxyInstance(Bridge.class.getClassLoader(), types, new Peer());
+				kind = 'L';
+				break; }
+			case SUBCLASS: { String name = readString();
+				Class<?> base = findClass(readString());
+				String[][] overrides = new String[in.readInt()][];
+				for (int i = 0; i < overrides.length; i++)
+					overrides[i] = new String[] { readString(), readString() };
+				result = subclass(name, base, overrides);
 				kind = 'L';
 				break; }
 			case BOX: { char k = (char) in.readByte();
@@ -404,19 +425,100 @@ public final class Bridge implements Runnable {
 				default: return proxy.getClass().getName() + "@" + Integer.toHexString(System.identityHashCode(proxy));
 				}
 			}
-			Bridge bridge = current.get();
-			if (bridge == null)
-				throw new IllegalStateException("no .NET thread behind " + Thread.currentThread().getName());
-			return bridge.callback(proxy, method, args == null ? new Object[0] : args);
+			return toManaged(proxy, method, args == null ? new Object[0] : args);
 		}
 	}
 
-	Object callback(Object proxy, Method method, Object[] args) throws Throwable {
+	static Object toManaged(Object self, Method method, Object[] args) throws Throwable {
+		Bridge bridge = current.get();
+		if (bridge == null)
+			throw new IllegalStateException("no .NET thread behind " + Thread.currentThread().getName());
+		return bridge.callback(self, method, args);
+	}
+
+	/** An override in a made subclass: the call goes to the managed object behind it. */
+	public static Object override(Object self, String name, String signature, Object[] args) {
+		try {
+			return toManaged(self, (Method) findMethod(self.getClass().getSuperclass(), name, signature, false), args);
+		} catch (Throwable t) {
+			throw Bridge.<RuntimeException>rethrow(t);
+		}
+	}
+
+	@SuppressWarnings("unchecked")
+	static <T extends Throwable> T rethrow(Throwable t) throws T {
+		throw (T) t;
+	}
+
+	/**
+	 * A subclass of base for a managed type, as Java source compiled here: every constructor of
+	 * base that a subclass can call, and an override of each named method that calls .NET.
+	 */
+	static Class<?> subclass(String name, Class<?> base, String[][] overrides) throws Exception {
+		StringBuilder s = new StringBuilder("package mono.android;\npublic class ").append(name)
+			.append(" extends ").append(base.getCanonicalName()).append(" {\n");
+		for (Constructor<?> k : base.getDeclaredConstructors())
+			if (!Modifier.isPrivate(k.getModifiers()))
+				s.append("public ").append(name).append(parameters(k)).append(" throws Throwable { super")
+					.append(arguments(k)).append("; }\n");
+		for (String[] o : overrides) {
+			Method m = (Method) findMethod(base, o[0], o[1], false);
+			Class<?> r = m.getReturnType();
+			String call = "Bridge.override(this, \"" + o[0] + "\", \"" + o[1] + "\", new Object[] " + arguments(m).replace('(', '{').replace(')', '}') + ")";
+			s.append(Modifier.isPublic(m.getModifiers()) ? "public " : "protected ").append(r.getCanonicalName())
+				.append(' ').append(o[0]).append(parameters(m)).append(" { ")
+				.append(r == void.class ? "" : "return (" + (r.isPrimitive() ? wrapper(r) : r).getCanonicalName() + ") ")
+				.append(call).append("; }\n");
+		}
+		JavaCompiler javac = ToolProvider.getSystemJavaCompiler();
+		Map<String, ByteArrayOutputStream> made = new HashMap<>();
+		JavaFileManager files = new ForwardingJavaFileManager<JavaFileManager>(javac.getStandardFileManager(null, null, null)) {
+			public JavaFileObject getJavaFileForOutput(Location where, String type, JavaFileObject.Kind kind, FileObject sibling) {
+				return new SimpleJavaFileObject(URI.create("mem:///" + type.replace('.', '/') + kind.extension), kind) {
+					public OutputStream openOutputStream() {
+						ByteArrayOutputStream bytes = new ByteArrayOutputStream();
+						made.put(type, bytes);
+						return bytes;
+					}
+				};
+			}
+		};
+		String source = s.append("}\n").toString();
+		JavaFileObject unit = new SimpleJavaFileObject(URI.create("mem:///mono/android/" + name + ".java"), JavaFileObject.Kind.SOURCE) {
+			public CharSequence getCharContent(boolean ignoreErrors) {
+				return source;
+			}
+		};
+		StringWriter errors = new StringWriter();
+		List<String> options = Arrays.asList("-classpath", System.getProperty("java.class.path"), "-proc:none", "-nowarn");
+		if (!javac.getTask(errors, files, null, options, null, Collections.singletonList(unit)).call())
+			throw new LinkageError(errors.toString());
+		Class<?> c = MethodHandles.lookup().defineClass(made.get("mono.android." + name).toByteArray());
+		subclasses.add(c);
+		return c;
+	}
+
+	static String parameters(Executable e) {
+		StringJoiner j = new StringJoiner(", ", "(", ")");
+		Class<?>[] types = e.getParameterTypes();
+		for (int i = 0; i < types.length; i++)
+			j.add(types[i].getCanonicalName() + " p" + i);
+		return j.toString();
+	}
+
+	static String arguments(Executable e) {
+		StringJoiner j = new StringJoiner(", ", "(", ")");
+		for (int i = 0; i < e.getParameterCount(); i++)
+			j.add("p" + i);
+		return j.toString();
+	}
+
+	Object callback(Object self, Method method, Object[] args) throws Throwable {
 		List<Long> local = new ArrayList<>();
 		out.writeByte(CALLBACK);
-		long self = put(proxy);
-		local.add(self);
-		out.writeLong(self);
+		long handle = put(self);
+		local.add(handle);
+		out.writeLong(handle);
 		writeString(method.getName());
 		writeString(descriptor(method.getParameterTypes(), method.getReturnType()));
 		Class<?>[] types = method.getParameterTypes();

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Android.Runtime {
 	public static class JNIEnv {
-		const int Virtual = 0, Static = 1, New = 2;
+		const int Virtual = 0, Static = 1, New = 2, Nonvirtual = 3;
 
 		public static IntPtr FindClass (string classname)
 		{
@@ -54,8 +54,8 @@ namespace Android.Runtime {
 
 		static IntPtr Value (JniRuntime rt) => (IntPtr) rt.ReadValue ().raw;
 
-		// Instance calls. A non-virtual call reaches the same Java method: a managed subclass's peer is
-		// the bound Java class itself, so there is no override in Java to pass over.
+		// Instance calls. A non-virtual call runs the method that the id names, passing over the
+		// overrides of a made subclass, as a managed override's base call needs.
 		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod) => Invoke (Virtual, jobject, jmethod, (JValue*) null);
 		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Invoke (Virtual, jobject, jmethod, parms);
 		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Invoke (Virtual, jobject, jmethod, parms);
@@ -75,16 +75,16 @@ namespace Android.Runtime {
 		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => (IntPtr) Invoke (Virtual, jobject, jmethod, parms);
 		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => (IntPtr) Invoke (Virtual, jobject, jmethod, parms);
 
-		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => CallVoidMethod (jobject, jmethod);
-		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => CallVoidMethod (jobject, jmethod, parms);
-		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => CallBooleanMethod (jobject, jmethod);
-		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => CallBooleanMethod (jobject, jmethod, parms);
-		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => CallIntMethod (jobject, jmethod);
-		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => CallIntMethod (jobject, jmethod, parms);
-		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => CallFloatMethod (jobject, jmethod);
-		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => CallFloatMethod (jobject, jmethod, parms);
-		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => CallObjectMethod (jobject, jmethod);
-		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => CallObjectMethod (jobject, jmethod, parms);
+		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => Invoke (Nonvirtual, jobject, jmethod, (JValue*) null);
+		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Invoke (Nonvirtual, jobject, jmethod, parms);
+		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => Invoke (Nonvirtual, jobject, jmethod, (JValue*) null) != 0;
+		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Invoke (Nonvirtual, jobject, jmethod, parms) != 0;
+		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => (int) Invoke (Nonvirtual, jobject, jmethod, (JValue*) null);
+		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => (int) Invoke (Nonvirtual, jobject, jmethod, parms);
+		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => BitConverter.Int32BitsToSingle ((int) Invoke (Nonvirtual, jobject, jmethod, (JValue*) null));
+		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => BitConverter.Int32BitsToSingle ((int) Invoke (Nonvirtual, jobject, jmethod, parms));
+		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => (IntPtr) Invoke (Nonvirtual, jobject, jmethod, (JValue*) null);
+		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => (IntPtr) Invoke (Nonvirtual, jobject, jmethod, parms);
 
 		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) => Invoke (Static, jclass, jmethod, (JValue*) null);
 		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => Invoke (Static, jclass, jmethod, parms);
@@ -102,19 +102,11 @@ namespace Android.Runtime {
 		public static unsafe IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) => (IntPtr) Invoke (New, jclass, constructorId, constructorParameters);
 		public static unsafe IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) => (IntPtr) Invoke (New, jclass, constructorId, constructorParameters);
 
-		/// <summary>A managed subclass's peer: the nearest bound Java class, made with that constructor.</summary>
+		/// <summary>A managed subclass's peer, made with that constructor from its peer class (JniRuntime.PeerClass).</summary>
 		public static unsafe IntPtr StartCreateInstance (Type type, string jniCtorSignature, JValue* constructorParameters)
 		{
-			var bound = type;
-			while (bound.GetCustomAttributes (typeof (RegisterAttribute), false).Length == 0)
-				bound = bound.BaseType!;
-			var name = ((RegisterAttribute) bound.GetCustomAttributes (typeof (RegisterAttribute), false) [0]).Name;
-			var jclass = FindClass (name);
-			try {
-				return StartCreateInstance (jclass, GetMethodID (jclass, "<init>", jniCtorSignature), constructorParameters);
-			} finally {
-				DeleteGlobalRef (jclass);
-			}
+			var jclass = JniRuntime.PeerClass (type);
+			return StartCreateInstance (jclass, GetMethodID (jclass, "<init>", jniCtorSignature), constructorParameters);
 		}
 
 		public static unsafe IntPtr StartCreateInstance (Type type, string jniCtorSignature) => StartCreateInstance (type, jniCtorSignature, (JValue*) null);

@@ -1,7 +1,8 @@
 // Stand-in for the Android runtime's link to the VM: a JVM in a child process (the Bridge class
 // beside this file) carries out every JNI call. Each .NET thread talks to it over a loopback
 // connection of its own; the thread that starts the runtime is the main thread. Java's calls on a
-// managed object's proxy come back here and go through the interface method's [Register] connector.
+// managed object's proxy come back here and go through the interface method's [Register] connector,
+// as do its calls on the overrides of a Java subclass that the JVM makes for a managed subclass.
 using System;
 using System.Buffers.Binary;
 using System.Collections.Generic;
@@ -18,7 +19,7 @@ namespace Android.Runtime {
 		internal const int FindClass = 1, GetMethod = 2, GetField = 3, Call = 4, GetValue = 5, SetValue = 6,
 			NewString = 7, GetString = 8, DeleteRef = 9, NewRef = 10, IsInstance = 11, ObjectClass = 12,
 			ObjectInfo = 13, NewArray = 14, GetArray = 15, SetArray = 16, ProxyOf = 17, Box = 18, Unbox = 19,
-			CallbackReturn = 20, CallbackThrow = 21;
+			CallbackReturn = 20, CallbackThrow = 21, Subclass = 22;
 		const int Ok = 0, Thrown = 1, Callback = 2;
 
 		static readonly object start_lock = new object ();
@@ -32,6 +33,7 @@ namespace Android.Runtime {
 		static readonly Dictionary<string, List<Type>> types = new Dictionary<string, List<Type>> ();
 		static readonly HashSet<Assembly> scanned = new HashSet<Assembly> ();
 		static readonly Dictionary<string, Delegate> handlers = new Dictionary<string, Delegate> ();
+		static readonly Dictionary<Type, IntPtr> peer_classes = new Dictionary<Type, IntPtr> ();
 
 		readonly Stream stream;
 
@@ -152,10 +154,11 @@ namespace Android.Runtime {
 
 		internal static void Register (IJavaObject peer, bool pin)
 		{
-			long identity = Identity (peer.Handle, out _);
+			long identity = Identity (peer.Handle, out var chain);
 			lock (peers) {
 				peers [identity] = new WeakReference<IJavaObject> (peer);
-				if (pin)
+				// A made subclass's calls need this object for as long as Java holds the peer.
+				if (pin || chain [0].StartsWith ("mono/android/", StringComparison.Ordinal))
 					pinned.Add (peer);
 			}
 		}
@@ -236,7 +239,48 @@ namespace Android.Runtime {
 			return (IntPtr) rt.Send ().ReadValue ().raw;
 		}
 
-		/// <summary>Serves a call that Java made on a managed object's proxy.</summary>
+		/// <summary>
+		/// The Java class of a managed subclass's peer: the nearest bound class, or, when the type
+		/// overrides registered members of it, a subclass of that class made once for the type.
+		/// </summary>
+		internal static IntPtr PeerClass (Type type)
+		{
+			lock (peer_classes) {
+				if (peer_classes.TryGetValue (type, out var jclass))
+					return jclass;
+				var bound = type;
+				while (bound.GetCustomAttribute<RegisterAttribute> (false) == null)
+					bound = bound.BaseType!;
+				var overrides = new List<RegisterAttribute> ();
+				for (var t = type; t != bound; t = t.BaseType!)
+					foreach (var method in t.GetMethods (BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+						if (method.GetBaseDefinition ().DeclaringType != t && Registered (method)?.GetCustomAttribute<RegisterAttribute> (false) is RegisterAttribute r
+								&& !string.IsNullOrEmpty (r.Connector) && !overrides.Any (o => o.Name == r.Name && o.Signature == r.Signature))
+							overrides.Add (r);
+				var name = bound.GetCustomAttribute<RegisterAttribute> (false)!.Name;
+				if (overrides.Count == 0) {
+					jclass = JNIEnv.FindClass (name);
+				} else {
+					var rt = Current.Op (Subclass).String (string.Concat (type.FullName!.Select (c => char.IsAsciiLetterOrDigit (c) ? c : '_')))
+						.String (name).Int (overrides.Count);
+					foreach (var r in overrides)
+						rt.String (r.Name).String (r.Signature);
+					jclass = (IntPtr) rt.Send ().ReadValue ().raw;
+				}
+				return peer_classes [type] = jclass;
+			}
+		}
+
+		/// <summary>The method, or the declaration that it overrides, whichever carries [Register].</summary>
+		static MethodInfo? Registered (MethodInfo method)
+		{
+			if (method.GetCustomAttribute<RegisterAttribute> (false) != null)
+				return method;
+			var declared = method.GetBaseDefinition ();
+			return declared.GetCustomAttribute<RegisterAttribute> (false) != null ? declared : null;
+		}
+
+		/// <summary>Serves a call that Java made on a managed object's proxy or made subclass.</summary>
 		void Dispatch ()
 		{
 			IntPtr self = ReadHandle ();
@@ -278,11 +322,12 @@ namespace Android.Runtime {
 			var flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 			foreach (var t in type.GetInterfaces ().Concat (new [] { type })) {
 				foreach (var method in t.GetMethods (flags)) {
-					var register = method.GetCustomAttribute<RegisterAttribute> (false);
+					var declared = Registered (method);
+					var register = declared?.GetCustomAttribute<RegisterAttribute> (false);
 					if (register == null || register.Name != name || register.Signature != signature || string.IsNullOrEmpty (register.Connector))
 						continue;
 					var parts = register.Connector.Split (':', 2);
-					var owner = parts.Length > 1 ? Type.GetType (parts [1], true)! : method.DeclaringType!;
+					var owner = parts.Length > 1 ? Type.GetType (parts [1], true)! : declared!.DeclaringType!;
 					var getter = owner.GetMethod (parts [0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
 						?? throw new MissingMethodException (owner.FullName, parts [0]);
 					var handler = (Delegate) getter.Invoke (null, null)!;
