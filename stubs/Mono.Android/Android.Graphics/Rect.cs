@@ -1,5 +1,5 @@
 // Stand-in: binding-style wrapper of the android.graphics.Rect stand-in in stubs/android, with the
-// members that a caller needs to read a result: the four edges, Width() and Height().
+// members that a caller needs: the constructor from four edges, the edges, Width() and Height().
 using System;
 using Android.Runtime;
 
@@ -8,12 +8,25 @@ namespace Android.Graphics {
 	public class Rect : global::Java.Lang.Object {
 		internal static new IntPtr java_class_handle;
 		internal static new IntPtr class_ref => JNIEnv.FindClass ("android/graphics/Rect", ref java_class_handle);
-		static IntPtr id_left, id_top, id_right, id_bottom, id_width, id_height;
+		static IntPtr id_ctor_IIII, id_left, id_top, id_right, id_bottom, id_width, id_height;
 
 		protected override IntPtr ThresholdClass => class_ref;
 		protected override Type ThresholdType => typeof (Rect);
 
 		protected Rect (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		[Register (".ctor", "(IIII)V", "")]
+		public unsafe Rect (int left, int top, int right, int bottom) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (id_ctor_IIII == IntPtr.Zero)
+				id_ctor_IIII = JNIEnv.GetMethodID (class_ref, "<init>", "(IIII)V");
+			JValue* __args = stackalloc JValue [4];
+			__args [0] = new JValue (left);
+			__args [1] = new JValue (top);
+			__args [2] = new JValue (right);
+			__args [3] = new JValue (bottom);
+			SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_IIII, __args), JniHandleOwnership.TransferLocalRef);
+		}
 
 		[Register ("left")]
 		public int Left {
