@@ -22,6 +22,11 @@ var display = new DisplayConfiguration (0, viewfinder);
 var best = display.GetBestPreviewSize (sizes, true);
 Console.WriteLine ($"display: desired {display.GetDesiredPreviewSize (true)}, best {best}, scaled {display.ScalePreview (best.Rotate ())}");
 
+// A strategy written in C#, which Java calls: the smallest size, unscaled at the viewfinder's corner.
+var custom = new DisplayConfiguration (0, viewfinder) { PreviewScalingStrategy = new SmallestAtCorner () };
+var smallest = custom.GetBestPreviewSize (sizes, true);
+Console.WriteLine ($"C# strategy: best {smallest}, scaled {custom.ScalePreview (smallest.Rotate ())}");
+
 // The camera manager, on the back camera.
 var context = new Context ();
 var manager = new CameraManager (context);
@@ -72,6 +77,12 @@ Console.WriteLine ($"started: {activity.LastStartedIntent?.Action} for request {
 var data = new Intent ().PutExtra (Intents.Scan.Result, "hello").PutExtra (Intents.Scan.ResultFormat, IntentIntegrator.QrCode);
 var result = IntentIntegrator.ParseActivityResult (IntentIntegrator.RequestCode, Activity.ResultOk, data);
 Console.WriteLine ($"result: {result?.Contents} ({result?.FormatName})");
+
+class SmallestAtCorner : PreviewScalingStrategy {
+	protected override float GetScore (Size size, Size desired) => 1f / size.Width;
+
+	public override Android.Graphics.Rect ScalePreview (Size? preview, Size? viewfinder) => new Android.Graphics.Rect (0, 0, preview!.Width, preview.Height);
+}
 
 class ZoomIn : Java.Lang.Object, ICameraParametersCallback {
 	public Android.Hardware.Camera.Parameters ChangeCameraParameters (Android.Hardware.Camera.Parameters parameters)
