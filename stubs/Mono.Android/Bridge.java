@@ -459,25 +459,23 @@ public final class Bridge implements Runnable {
 			.append(" extends ").append(base.getCanonicalName()).append(" {\n");
 		for (Constructor<?> k : base.getDeclaredConstructors())
 			if (!Modifier.isPrivate(k.getModifiers()))
-				s.append("public ").append(name).append(parameters(k)).append(" throws Throwable { super")
-					.append(arguments(k)).append("; }\n");
+				s.append("public ").append(name).append(parameters(k)).append(" throws Throwable { super(")
+					.append(arguments(k)).append("); }\n");
 		for (String[] o : overrides) {
 			Method m = (Method) findMethod(base, o[0], o[1], false);
 			Class<?> r = m.getReturnType();
-			String call = "Bridge.override(this, \"" + o[0] + "\", \"" + o[1] + "\", new Object[] " + arguments(m).replace('(', '{').replace(')', '}') + ")";
+			String call = "Bridge.override(this, \"" + o[0] + "\", \"" + o[1] + "\", new Object[] {" + arguments(m) + "})";
 			s.append(Modifier.isPublic(m.getModifiers()) ? "public " : "protected ").append(r.getCanonicalName())
 				.append(' ').append(o[0]).append(parameters(m)).append(" { ")
 				.append(r == void.class ? "" : "return (" + (r.isPrimitive() ? wrapper(r) : r).getCanonicalName() + ") ")
 				.append(call).append("; }\n");
 		}
 		JavaCompiler javac = ToolProvider.getSystemJavaCompiler();
-		Map<String, ByteArrayOutputStream> made = new HashMap<>();
+		ByteArrayOutputStream bytes = new ByteArrayOutputStream();
 		JavaFileManager files = new ForwardingJavaFileManager<JavaFileManager>(javac.getStandardFileManager(null, null, null)) {
 			public JavaFileObject getJavaFileForOutput(Location where, String type, JavaFileObject.Kind kind, FileObject sibling) {
 				return new SimpleJavaFileObject(URI.create("mem:///" + type.replace('.', '/') + kind.extension), kind) {
 					public OutputStream openOutputStream() {
-						ByteArrayOutputStream bytes = new ByteArrayOutputStream();
-						made.put(type, bytes);
 						return bytes;
 					}
 				};
@@ -493,7 +491,7 @@ public final class Bridge implements Runnable {
 		List<String> options = Arrays.asList("-classpath", System.getProperty("java.class.path"), "-proc:none", "-nowarn");
 		if (!javac.getTask(errors, files, null, options, null, Collections.singletonList(unit)).call())
 			throw new LinkageError(errors.toString());
-		Class<?> c = MethodHandles.lookup().defineClass(made.get("mono.android." + name).toByteArray());
+		Class<?> c = MethodHandles.lookup().defineClass(bytes.toByteArray());
 		subclasses.add(c);
 		return c;
 	}
@@ -507,7 +505,7 @@ public final class Bridge implements Runnable {
 	}
 
 	static String arguments(Executable e) {
-		StringJoiner j = new StringJoiner(", ", "(", ")");
+		StringJoiner j = new StringJoiner(", ");
 		for (int i = 0; i < e.getParameterCount(); i++)
 			j.add("p" + i);
 		return j.toString();
