@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
+using Android.Runtime;
 using Com.Belrivio.Barcodescanner.Camera;
 using Com.Google.Zxing.Integration.Android;
 using Camera = Android.Hardware.Camera;
@@ -34,6 +35,19 @@ public class SubclassTests {
 		protected override Java.Lang.Class DefaultCaptureActivity => Java.Lang.Class.ForName ("android.app.Activity");
 	}
 
+	// Orders by width alone; keeps what Java's own order said.
+	class ByWidth : Size {
+		public int BaseOrder;
+
+		public ByWidth (int width, int height) : base (width, height) {}
+
+		public override int CompareTo (Java.Lang.Object? other)
+		{
+			BaseOrder = base.CompareTo (other);
+			return Width.CompareTo (((Size) other!).Width);
+		}
+	}
+
 	[Fact]
 	public void JavaReachesTheOverridesOfCSharpSubclasses ()
 	{
@@ -52,5 +66,10 @@ public class SubclassTests {
 		manager.Close ();
 
 		Assert.Equal ("android.app.Activity", new OwnScanner (new Activity ()).CaptureActivity.Name);
+
+		var wide = new ByWidth (1000, 10);
+		var compareTo = JNIEnv.GetMethodID (JNIEnv.FindClass ("java/lang/Comparable"), "compareTo", "(Ljava/lang/Object;)I");
+		Assert.True (JNIEnv.CallIntMethod (wide.Handle, compareTo, new JValue (new Size (100, 200))) > 0);
+		Assert.True (wide.BaseOrder < 0);
 	}
 }

@@ -7,7 +7,7 @@ package com.belrivio.barcodescanner;
  * Results are rounded down to whole pixels. scaleFit and scaleCrop need this size to have a
  * positive width and height (an empty size has no aspect ratio).
  */
-public class Size implements Comparable<Size> {
+public class Size implements Comparable {
     public int width;
     public int height;
 
@@ -65,7 +65,8 @@ public class Size implements Comparable<Size> {
      * (1920x1080 and 1080x1920, for example), so this order is not consistent with equals.
      */
     @Override
-    public int compareTo(Size other) {
+    public int compareTo(Object o) {
+        Size other = (Size) o;
         return Long.compare((long) width * height, (long) other.width * other.height);
     }
 
