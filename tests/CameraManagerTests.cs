@@ -126,10 +126,15 @@ public class CameraManagerTests : IDisposable {
 		manager.SetTorch (true);
 		Assert.False (manager.IsTorchOn);
 
-		var front = Configured (1);
-		front.SetTorch (true);
-		Assert.False (front.IsTorchOn);
-		Assert.Null (Param (front, "flash-mode"));
+		// The front camera has no flash: no light comes on, so the exposure stays.
+		manager.CameraSettings.RequestedCameraId = 1;
+		manager.Open ();
+		manager.Configure ();
+		dark = Param (manager, "exposure-compensation");
+		manager.SetTorch (true);
+		Assert.False (manager.IsTorchOn);
+		Assert.Null (Param (manager, "flash-mode"));
+		Assert.Equal (dark, Param (manager, "exposure-compensation"));
 	}
 
 	class ZoomTo : Java.Lang.Object, ICameraParametersCallback {

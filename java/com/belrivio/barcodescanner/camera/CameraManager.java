@@ -11,6 +11,7 @@ import com.google.zxing.client.android.camera.open.OpenCameraInterface;
 import java.io.IOException;
 import java.util.ArrayList;
 import java.util.List;
+import java.util.Objects;
 
 /**
  * Opens, configures and closes the camera, and runs its preview.
@@ -230,15 +231,17 @@ public final class CameraManager {
 
     /**
      * Turns the torch on or off, if the camera has one; with exposure adjustment enabled, the
-     * exposure follows the light. Does nothing when no camera is open.
+     * exposure follows the light (a camera without a flash keeps its exposure). Does nothing when
+     * no camera is open.
      */
     public void setTorch(boolean on) {
         if (camera == null || on == isTorchOn()) {
             return;
         }
         Camera.Parameters parameters = camera.getParameters();
+        String flashMode = parameters.getFlashMode();
         CameraConfigurationUtils.setTorch(parameters, on);
-        if (settings.isExposureEnabled()) {
+        if (settings.isExposureEnabled() && !Objects.equals(flashMode, parameters.getFlashMode())) {
             CameraConfigurationUtils.setBestExposure(parameters, on);
         }
         camera.setParameters(parameters);
