@@ -85,6 +85,8 @@ public class IntentIntegratorTests {
 		integrator.InitiateScan (null);
 		Assert.False (activity.LastStartedIntent!.HasExtra (Scan.Formats));
 		Assert.Equal (4, activity.StartedCount);
+		integrator.InitiateScan (IntentIntegrator.AllCodeTypes.Cast<string> ().ToList ()); // every format: the same as none
+		Assert.False (activity.LastStartedIntent!.HasExtra (Scan.Formats));
 
 		var thrown = Assert.IsAssignableFrom<Java.Lang.Throwable> (Record.Exception (() => integrator.SetRequestCode (0x10000)));
 		Assert.Equal ("java.lang.IllegalArgumentException", thrown.Class.Name);

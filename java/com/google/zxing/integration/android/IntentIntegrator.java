@@ -182,10 +182,11 @@ public class IntentIntegrator {
         return setDesiredBarcodeFormats(formats == null ? null : Arrays.asList(formats));
     }
 
-    /** The formats to look for; null or empty means every format. */
+    /** The formats to look for; null, empty or all of ALL_CODE_TYPES means every format. */
     public IntentIntegrator setDesiredBarcodeFormats(Collection<String> formats) {
         // Copied, so that later changes to the caller's collection do not reach the scan.
-        desiredBarcodeFormats = formats == null || formats.isEmpty() ? null : new ArrayList<>(formats);
+        desiredBarcodeFormats = formats == null || formats.isEmpty() || formats.containsAll(ALL_CODE_TYPES)
+                ? null : new ArrayList<>(formats);
         return this;
     }
 
