@@ -26,7 +26,7 @@ namespace Com.Google.Zxing.Integration.Android {
 		static IntPtr id_addExtra_Ljava_lang_String_Ljava_lang_Object_;
 		static IntPtr id_createScanIntent;
 		static IntPtr id_forFragment_Landroid_app_Fragment_;
-		static IntPtr id_forSupportFragment_Landroid_support_v4_app_Fragment_;
+		static IntPtr id_forSupportFragment_Landroidx_fragment_app_Fragment_;
 		static IntPtr id_setPrompt_Ljava_lang_String_;
 		/// <java-name>
 		/// ALL_CODE_TYPES
@@ -378,13 +378,13 @@ namespace Com.Google.Zxing.Integration.Android {
 		[Register ("forSupportFragment", "(Landroidx/fragment/app/Fragment;)Lcom/google/zxing/integration/android/IntentIntegrator;", "")]
 		public static unsafe global::Com.Google.Zxing.Integration.Android.IntentIntegrator ForSupportFragment (global::AndroidX.Fragment.App.Fragment p0)
 		{
-			if (id_forSupportFragment_Landroid_support_v4_app_Fragment_ == IntPtr.Zero)
-				id_forSupportFragment_Landroid_support_v4_app_Fragment_ = JNIEnv.GetStaticMethodID (class_ref, "forSupportFragment", "(Landroidx/fragment/app/Fragment;)Lcom/google/zxing/integration/android/IntentIntegrator;");
+			if (id_forSupportFragment_Landroidx_fragment_app_Fragment_ == IntPtr.Zero)
+				id_forSupportFragment_Landroidx_fragment_app_Fragment_ = JNIEnv.GetStaticMethodID (class_ref, "forSupportFragment", "(Landroidx/fragment/app/Fragment;)Lcom/google/zxing/integration/android/IntentIntegrator;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			// Takes an AndroidX fragment. ForFragment is the overload that takes the platform
 			// Android.App.Fragment.
-			global::Com.Google.Zxing.Integration.Android.IntentIntegrator __ret = global::Java.Lang.Object.GetObject<global::Com.Google.Zxing.Integration.Android.IntentIntegrator> (JNIEnv.CallStaticObjectMethod  (class_ref, id_forSupportFragment_Landroid_support_v4_app_Fragment_, __args), JniHandleOwnership.TransferLocalRef);
+			global::Com.Google.Zxing.Integration.Android.IntentIntegrator __ret = global::Java.Lang.Object.GetObject<global::Com.Google.Zxing.Integration.Android.IntentIntegrator> (JNIEnv.CallStaticObjectMethod  (class_ref, id_forSupportFragment_Landroidx_fragment_app_Fragment_, __args), JniHandleOwnership.TransferLocalRef);
 			GC.KeepAlive (p0);
 			return __ret;
 		}
