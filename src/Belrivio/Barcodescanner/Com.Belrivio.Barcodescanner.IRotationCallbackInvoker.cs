@@ -56,7 +56,7 @@ namespace Com.Belrivio.Barcodescanner {
 			// Uses the runtime class of the wrapped object, not the interface, so GetMethodID
 			// resolves against the real implementation. The local ref is promoted to a global one
 			// because local refs die when the current JNI frame returns.
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -95,7 +95,7 @@ namespace Com.Belrivio.Barcodescanner {
 				id_onRotationChanged_I = JNIEnv.GetMethodID (class_ref, "onRotationChanged", "(I)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onRotationChanged_I, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onRotationChanged_I, __args);
 		}
 
 	}

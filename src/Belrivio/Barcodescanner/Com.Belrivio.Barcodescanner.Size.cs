@@ -117,8 +117,7 @@ namespace Com.Belrivio.Barcodescanner {
 			// No null-forgiving operator here, unlike the other handlers, so a null Java argument
 			// reaches CompareTo as null.
 			global::Java.Lang.Object? p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
-			int __ret = __this.CompareTo (p0);
-			return __ret;
+			return __this.CompareTo (p0);
 		}
 #pragma warning restore 0169
 
@@ -159,8 +158,7 @@ namespace Com.Belrivio.Barcodescanner {
 		{
 			global::Com.Belrivio.Barcodescanner.Size __this = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			global::Com.Belrivio.Barcodescanner.Size p0 = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			bool __ret = __this.FitsIn (p0);
-			return __ret;
+			return __this.FitsIn (p0);
 		}
 #pragma warning restore 0169
 

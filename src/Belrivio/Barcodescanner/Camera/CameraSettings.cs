@@ -855,8 +855,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_p0);
-					global::Com.Belrivio.Barcodescanner.Camera.CameraSettings.FocusMode __ret = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Camera.CameraSettings.FocusMode> (JNIEnv.CallStaticObjectMethod (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-					return __ret;
+					return global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Camera.CameraSettings.FocusMode> (JNIEnv.CallStaticObjectMethod (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 				} finally {
 						JNIEnv.DeleteLocalRef (native_p0);
 				}

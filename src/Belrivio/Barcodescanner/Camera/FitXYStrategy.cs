@@ -53,7 +53,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 		{
 			// A handle already set means the Java peer exists (created from the Java side), so
 			// creating another would leave two peers.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// For a managed subclass, the Java peer must be the subclass's generated Java type so
@@ -62,7 +62,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 				SetHandle (
 						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V"),
 						JniHandleOwnership.TransferLocalRef);
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 				return;
 			}
 
@@ -73,7 +73,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 			SetHandle (
 					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
 					JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 		}
 
 
@@ -99,10 +99,9 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 			global::Com.Belrivio.Barcodescanner.Camera.FitXYStrategy __this = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Camera.FitXYStrategy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Belrivio.Barcodescanner.Size p0 = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Com.Belrivio.Barcodescanner.Size p1 = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (native_p1, JniHandleOwnership.DoNotTransfer);
-			global::Android.Graphics.Rect __ret = __this.ScalePreview (p0, p1);
 			// The result goes back as a new local reference, which is what the JNI caller expects
 			// to own.
-			return JNIEnv.ToLocalJniHandle (__ret);
+			return JNIEnv.ToLocalJniHandle (__this.ScalePreview (p0, p1));
 		}
 #pragma warning restore 0169
 

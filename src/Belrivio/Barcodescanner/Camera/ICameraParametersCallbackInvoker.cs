@@ -43,7 +43,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 		{
 			// The object's class is held as a global reference because local references expire
 			// when the current native frame returns; the local one is freed right away.
-			IntPtr lref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr lref = JNIEnv.GetObjectClass (Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (lref);
 			JNIEnv.DeleteLocalRef (lref);
 		}
@@ -70,8 +70,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 		{
 			global::Com.Belrivio.Barcodescanner.Camera.ICameraParametersCallback __this = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Camera.ICameraParametersCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Hardware.Camera.Parameters p0 = global::Java.Lang.Object.GetObject<global::Android.Hardware.Camera.Parameters> (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::Android.Hardware.Camera.Parameters __ret = __this.ChangeCameraParameters (p0);
-			return JNIEnv.ToLocalJniHandle (__ret);
+			return JNIEnv.ToLocalJniHandle (__this.ChangeCameraParameters (p0));
 		}
 #pragma warning restore 0169
 
@@ -83,9 +82,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 				id_changeCameraParameters_Landroid_hardware_Camera_Parameters_ = JNIEnv.GetMethodID (class_ref, "changeCameraParameters", "(Landroid/hardware/Camera$Parameters;)Landroid/hardware/Camera$Parameters;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			var __rm = global::Java.Lang.Object.GetObject<global::Android.Hardware.Camera.Parameters> (JNIEnv.CallObjectMethod  (this.Handle, id_changeCameraParameters_Landroid_hardware_Camera_Parameters_, __args), JniHandleOwnership.TransferLocalRef);
-
-			return __rm;
+			return global::Java.Lang.Object.GetObject<global::Android.Hardware.Camera.Parameters> (JNIEnv.CallObjectMethod  (this.Handle, id_changeCameraParameters_Landroid_hardware_Camera_Parameters_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		IntPtr id_changeCameraParameters_Landroid_hardware_Camera_Parameters_;

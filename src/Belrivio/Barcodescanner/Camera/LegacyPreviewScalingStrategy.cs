@@ -45,7 +45,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 		{
 			// Already bound to a Java peer (for example constructed from Java), so no second
 			// instance is created.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// Managed subclasses get their own generated Java type as peer, so Java calls reach
@@ -54,7 +54,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 				SetHandle (
 						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V"),
 						JniHandleOwnership.TransferLocalRef);
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 				return;
 			}
 
@@ -64,7 +64,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 			SetHandle (
 					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
 					JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 		}
 
 		/// <summary>
@@ -113,8 +113,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 			global::Com.Belrivio.Barcodescanner.Camera.LegacyPreviewScalingStrategy __this = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Camera.LegacyPreviewScalingStrategy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Belrivio.Barcodescanner.Size p0 = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Com.Belrivio.Barcodescanner.Size p1 = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (native_p1, JniHandleOwnership.DoNotTransfer);
-			global::Android.Graphics.Rect __ret = __this.ScalePreview (p0, p1);
-			return JNIEnv.ToLocalJniHandle (__ret);
+			return JNIEnv.ToLocalJniHandle (__this.ScalePreview (p0, p1));
 		}
 #pragma warning restore 0169
 

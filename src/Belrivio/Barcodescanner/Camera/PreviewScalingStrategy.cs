@@ -98,8 +98,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 			global::Com.Belrivio.Barcodescanner.Size p1 = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (native_p1, JniHandleOwnership.DoNotTransfer)!;
 			// The result is converted to a fresh local reference, which the JVM takes over as the
 			// return value. A null list from the override becomes a null reference.
-			IntPtr __ret = JavaList<global::Com.Belrivio.Barcodescanner.Size>.ToLocalJniHandle (__this.GetBestPreviewOrder (p0, p1));
-			return __ret;
+			return JavaList<global::Com.Belrivio.Barcodescanner.Size>.ToLocalJniHandle (__this.GetBestPreviewOrder (p0, p1));
 		}
 #pragma warning restore 0169
 
@@ -127,10 +126,10 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 				// nonvirtual call to the Java method on ThresholdClass is made instead. Otherwise
 				// a managed override calling base would be routed by Java back into that same
 				// override and recurse without end.
-				if (((object) this).GetType () == ThresholdType)
-					__retval = JavaList<global::Com.Belrivio.Barcodescanner.Size>.FromJniHandle (JNIEnv.CallObjectMethod  (((global::Java.Lang.Object) this).Handle, id_getBestPreviewOrder_Ljava_util_List_Lcom_belrivio_barcodescanner_Size_, __args), JniHandleOwnership.TransferLocalRef)!;
+				if (GetType () == ThresholdType)
+					__retval = JavaList<global::Com.Belrivio.Barcodescanner.Size>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getBestPreviewOrder_Ljava_util_List_Lcom_belrivio_barcodescanner_Size_, __args), JniHandleOwnership.TransferLocalRef)!;
 				else
-					__retval = JavaList<global::Com.Belrivio.Barcodescanner.Size>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBestPreviewOrder", "(Ljava/util/List;Lcom/belrivio/barcodescanner/Size;)Ljava/util/List;"), __args), JniHandleOwnership.TransferLocalRef)!;
+					__retval = JavaList<global::Com.Belrivio.Barcodescanner.Size>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBestPreviewOrder", "(Ljava/util/List;Lcom/belrivio/barcodescanner/Size;)Ljava/util/List;"), __args), JniHandleOwnership.TransferLocalRef)!;
 				return __retval;
 			} finally {
 				// Deleted here because the reference was created at the start of the method.
@@ -156,8 +155,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 			global::Com.Belrivio.Barcodescanner.Size p1 = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (native_p1, JniHandleOwnership.DoNotTransfer)!;
 			// ToLocalJniHandle yields a new local reference for Java to own. A null Size returns a
 			// null reference rather than failing.
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.GetBestPreviewSize (p0, p1));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.GetBestPreviewSize (p0, p1));
 		}
 #pragma warning restore 0169
 
@@ -174,10 +172,10 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 				__args [0] = new JValue (native_p0);
 				__args [1] = new JValue (p1);
 				global::Com.Belrivio.Barcodescanner.Size __retval;
-				if (((object) this).GetType () == ThresholdType)
-					__retval = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (JNIEnv.CallObjectMethod  (((global::Java.Lang.Object) this).Handle, id_getBestPreviewSize_Ljava_util_List_Lcom_belrivio_barcodescanner_Size_, __args), JniHandleOwnership.TransferLocalRef)!;
+				if (GetType () == ThresholdType)
+					__retval = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (JNIEnv.CallObjectMethod  (Handle, id_getBestPreviewSize_Ljava_util_List_Lcom_belrivio_barcodescanner_Size_, __args), JniHandleOwnership.TransferLocalRef)!;
 				else
-					__retval = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (JNIEnv.CallNonvirtualObjectMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBestPreviewSize", "(Ljava/util/List;Lcom/belrivio/barcodescanner/Size;)Lcom/belrivio/barcodescanner/Size;"), __args), JniHandleOwnership.TransferLocalRef)!;
+					__retval = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBestPreviewSize", "(Ljava/util/List;Lcom/belrivio/barcodescanner/Size;)Lcom/belrivio/barcodescanner/Size;"), __args), JniHandleOwnership.TransferLocalRef)!;
 				return __retval;
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
@@ -200,8 +198,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 			global::Com.Belrivio.Barcodescanner.Size p1 = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (native_p1, JniHandleOwnership.DoNotTransfer)!;
 			// The score is a primitive float, so it crosses JNI by value with no reference to
 			// release.
-			float __ret = __this.GetScore (p0, p1);
-			return __ret;
+			return __this.GetScore (p0, p1);
 		}
 #pragma warning restore 0169
 
@@ -218,10 +215,10 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 			__args [0] = new JValue (p0);
 			__args [1] = new JValue (p1);
 			float __retval;
-			if (((object) this).GetType () == ThresholdType)
-				__retval = JNIEnv.CallFloatMethod  (((global::Java.Lang.Object) this).Handle, id_getScore_Lcom_belrivio_barcodescanner_Size_Lcom_belrivio_barcodescanner_Size_, __args);
+			if (GetType () == ThresholdType)
+				__retval = JNIEnv.CallFloatMethod  (Handle, id_getScore_Lcom_belrivio_barcodescanner_Size_Lcom_belrivio_barcodescanner_Size_, __args);
 			else
-				__retval = JNIEnv.CallNonvirtualFloatMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getScore", "(Lcom/belrivio/barcodescanner/Size;Lcom/belrivio/barcodescanner/Size;)F"), __args);
+				__retval = JNIEnv.CallNonvirtualFloatMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getScore", "(Lcom/belrivio/barcodescanner/Size;Lcom/belrivio/barcodescanner/Size;)F"), __args);
 			return __retval;
 		}
 
@@ -239,8 +236,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 			global::Com.Belrivio.Barcodescanner.Camera.PreviewScalingStrategy __this = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Camera.PreviewScalingStrategy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			global::Com.Belrivio.Barcodescanner.Size p0 = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (native_p0, JniHandleOwnership.DoNotTransfer)!;
 			global::Com.Belrivio.Barcodescanner.Size p1 = global::Java.Lang.Object.GetObject<global::Com.Belrivio.Barcodescanner.Size> (native_p1, JniHandleOwnership.DoNotTransfer)!;
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.ScalePreview (p0, p1));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.ScalePreview (p0, p1));
 		}
 #pragma warning restore 0169
 
@@ -280,7 +276,7 @@ namespace Com.Belrivio.Barcodescanner.Camera {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (p0);
 			__args [1] = new JValue (p1);
-			global::Android.Graphics.Rect __retval = global::Java.Lang.Object.GetObject<global::Android.Graphics.Rect> (JNIEnv.CallObjectMethod  (((global::Java.Lang.Object) this).Handle, id_scalePreview_Lcom_belrivio_barcodescanner_Size_Lcom_belrivio_barcodescanner_Size_, __args), JniHandleOwnership.TransferLocalRef)!;
+			global::Android.Graphics.Rect __retval = global::Java.Lang.Object.GetObject<global::Android.Graphics.Rect> (JNIEnv.CallObjectMethod  (Handle, id_scalePreview_Lcom_belrivio_barcodescanner_Size_Lcom_belrivio_barcodescanner_Size_, __args), JniHandleOwnership.TransferLocalRef)!;
 			// Keeps the managed wrappers of p0 and p1 reachable until the Java call has returned.
 			// This way their handles, copied into __args, are not released by a collection
 			// mid-call.

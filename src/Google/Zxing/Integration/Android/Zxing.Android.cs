@@ -84,46 +84,46 @@ namespace Com.Google.Zxing.Integration.Android {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='CODE_128']"
 		[Register ("CODE_128")]
-		public const string Code128 = (string) "CODE_128";
+		public const string Code128 = "CODE_128";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='CODE_39']"
 		[Register ("CODE_39")]
-		public const string Code39 = (string) "CODE_39";
+		public const string Code39 = "CODE_39";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='CODE_93']"
 		[Register ("CODE_93")]
-		public const string Code93 = (string) "CODE_93";
+		public const string Code93 = "CODE_93";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='DATA_MATRIX']"
 		[Register ("DATA_MATRIX")]
-		public const string DataMatrix = (string) "DATA_MATRIX";
+		public const string DataMatrix = "DATA_MATRIX";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='EAN_13']"
 		[Register ("EAN_13")]
-		public const string Ean13 = (string) "EAN_13";
+		public const string Ean13 = "EAN_13";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='EAN_8']"
 		[Register ("EAN_8")]
-		public const string Ean8 = (string) "EAN_8";
+		public const string Ean8 = "EAN_8";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='ITF']"
 		[Register ("ITF")]
-		public const string Itf = (string) "ITF";
+		public const string Itf = "ITF";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='PDF_417']"
 		[Register ("PDF_417")]
-		public const string Pdf417 = (string) "PDF_417";
+		public const string Pdf417 = "PDF_417";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='QR_CODE']"
 		[Register ("QR_CODE")]
-		public const string QrCode = (string) "QR_CODE";
+		public const string QrCode = "QR_CODE";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='REQUEST_CODE']"
 		[Register ("REQUEST_CODE")]
-		public const int RequestCode = (int) 49374;
+		public const int RequestCode = 49374;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='RSS_14']"
 		[Register ("RSS_14")]
-		public const string Rss14 = (string) "RSS_14";
+		public const string Rss14 = "RSS_14";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='RSS_EXPANDED']"
 		[Register ("RSS_EXPANDED")]
-		public const string RssExpanded = (string) "RSS_EXPANDED";
+		public const string RssExpanded = "RSS_EXPANDED";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='UPC_A']"
 		[Register ("UPC_A")]
-		public const string UpcA = (string) "UPC_A";
+		public const string UpcA = "UPC_A";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.integration.android']/class[@name='IntentIntegrator']/field[@name='UPC_E']"
 		[Register ("UPC_E")]
-		public const string UpcE = (string) "UPC_E";
+		public const string UpcE = "UPC_E";
 
 		/// <summary>
 		/// FindClass stores the class reference in java_class_handle on first use and returns the

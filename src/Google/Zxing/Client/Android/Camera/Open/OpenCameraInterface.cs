@@ -10,7 +10,7 @@ namespace Com.Google.Zxing.Client.Android.Camera.Open {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.zxing.client.android.camera.open']/class[@name='OpenCameraInterface']/field[@name='NO_REQUESTED_CAMERA']"
 		[global::Android.Runtime.Register ("NO_REQUESTED_CAMERA")]
-		public const int NoRequestedCamera = (int) (-1);
+		public const int NoRequestedCamera = -1;
 		/// <summary>
 		/// Class handle cache. It stays zero until the first class_ref read.
 		/// </summary>
