@@ -1,11 +1,9 @@
 using System;
-using Android.Content;
 using Android.Hardware;
 using Android.Views;
 using Com.Belrivio.Barcodescanner;
 using Java.Lang;
 using Android.Runtime;
-using Exception = Java.Lang.Exception;
 using Object=Java.Lang.Object;
 using Size = Com.Belrivio.Barcodescanner.Size;
 

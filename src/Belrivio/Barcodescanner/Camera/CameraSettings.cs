@@ -1,6 +1,5 @@
 using System;
 using Android.Runtime;
-using Android.Views;
 namespace Com.Belrivio.Barcodescanner.Camera {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.belrivio.barcodescanner.camera']/class[@name='CameraSettings']"
 	[global::Android.Runtime.Register ("com/belrivio/barcodescanner/camera/CameraSettings", DoNotGenerateAcw=true)]

@@ -1,7 +1,5 @@
 using System;
-using System.Drawing;
 using Android.Runtime;
-using Android.Views;
 
 namespace Com.Belrivio.Barcodescanner.Camera {
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.belrivio.barcodescanner.camera']/class[@name='FitXYStrategy']"

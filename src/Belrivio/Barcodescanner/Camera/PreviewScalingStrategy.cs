@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Com.Belrivio.Barcodescanner.Camera {
