@@ -3,6 +3,7 @@ using Android.Content;
 using Android.Graphics;
 using Android.Views;
 using Com.Belrivio.Barcodescanner.Camera;
+using Com.Google.Zxing.Client.Android.Camera.Open;
 using Camera = Android.Hardware.Camera;
 using Size = Com.Belrivio.Barcodescanner.Size;
 
@@ -13,7 +14,7 @@ public class CameraManagerTests : IDisposable {
 
 	public void Dispose () => Camera.ResetDevice ();
 
-	CameraManager Configured (int requestedCameraId = -1, int rotation = 0, Size? viewfinder = null)
+	CameraManager Configured (int requestedCameraId = OpenCameraInterface.NoRequestedCamera, int rotation = 0, Size? viewfinder = null)
 	{
 		var manager = new CameraManager (context);
 		manager.CameraSettings.RequestedCameraId = requestedCameraId;

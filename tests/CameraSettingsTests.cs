@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Com.Belrivio.Barcodescanner.Camera;
+using Com.Google.Zxing.Client.Android.Camera.Open;
 using FocusMode = Com.Belrivio.Barcodescanner.Camera.CameraSettings.FocusMode;
 
 public class CameraSettingsTests {
@@ -26,7 +27,7 @@ public class CameraSettingsTests {
 			Assert.Equal (expected, flags.Select (f => f.get ()));
 		}
 
-		Assert.Equal (-1, s.RequestedCameraId);
+		Assert.Equal (OpenCameraInterface.NoRequestedCamera, s.RequestedCameraId);
 		s.RequestedCameraId = 1;
 		Assert.Equal (1, s.RequestedCameraId);
 		Assert.Equal (FocusMode.Auto, s.GetFocusMode ());
